@@ -1,3 +1,8 @@
+using System.Reflection;
+
+[assembly: AssemblyFileVersion(JT65LogViewVersion.AssemblyInfo.AssemblyFileVersion)]
+[assembly: AssemblyDescription(JT65LogViewVersion.AssemblyInfo.AssemblyDescription)]
+
 namespace JT65LogViewVersion 
 {
 	internal static class AssemblyInfo
