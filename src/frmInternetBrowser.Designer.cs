@@ -83,6 +83,7 @@ namespace JT65LogView
             this.levinecentral_com.TabStop = true;
             this.levinecentral_com.Text = "Levinecentral Locator Map";
             this.levinecentral_com.UseVisualStyleBackColor = true;
+            this.levinecentral_com.CheckedChanged += new System.EventHandler(this.levinecentral_com_CheckedChanged);
             // 
             // qrzcq_com
             // 

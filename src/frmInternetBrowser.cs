@@ -129,8 +129,6 @@ namespace JT65LogView
                 webBrowser1.Url = pageToOpen;
                 return;
             }
-            // levinecentral_com has no CheckedChanged handler wired up. Choosing it only loads the
-            // page the next time lookupCall runs, for example when a resize starts.
             if (levinecentral_com.Checked)
             {
                 webBrowser1.ScriptErrorsSuppressed = true;
@@ -234,6 +232,11 @@ namespace JT65LogView
         }
 
         private void qrzcq_com_CheckedChanged(object sender, EventArgs e)
+        {
+            lookupCall();
+        }
+
+        private void levinecentral_com_CheckedChanged(object sender, EventArgs e)
         {
             lookupCall();
         }

@@ -283,7 +283,12 @@ namespace JT65LogView
             // 
             // printDialog
             // 
+            this.printDialog.Document = this.printDocument;
             this.printDialog.UseEXDialog = true;
+            // 
+            // printDocument
+            // 
+            this.printDocument.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.printDocument_PrintPage);
             // 
             // btnJT65HFAdifClearLogFile
             // 

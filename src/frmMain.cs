@@ -41,6 +41,7 @@ namespace JT65LogView
         Form editQSO;
 
         int qsoCnt = 0;
+        int printRow = 0; // Next grid row to print
         
         public frmMain()
         {
@@ -496,14 +497,13 @@ namespace JT65LogView
                     adifLogContent = sr.ReadToEnd();
                 }
 
-                // Each piece after splitting on <EOR> is one record. The split is case-sensitive,
-                // so a file that writes <eor> gives a single piece.
-                string[] adifLine = System.Text.RegularExpressions.Regex.Split(adifLogContent, @"<EOR>"); 
+                // Each piece after splitting on <EOR> is one record. The text is upper-cased first,
+                // as for the own log, so a file that writes <eor> or lower-case calls is read too.
+                string[] adifLine = System.Text.RegularExpressions.Regex.Split(adifLogContent.ToUpper(), @"<EOR>"); 
 
                 foreach (string adifRecord in adifLine)
                 {
-                    // The CALL value is compared exactly with the upper-cased entered call, so a
-                    // lower-case call in this file does not match.
+                    // The CALL value is compared exactly with the upper-cased entered call.
                     if (callToLookUp.Trim() != string.Empty && adif.getAdifItem("CALL", adifRecord) == callToLookUp)
                     {
                         if (chkLogforJT65only)
@@ -1317,7 +1317,52 @@ namespace JT65LogView
 
         private void printToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            MessageBox.Show("Working on it :-)");
+            if (printDialog.ShowDialog() == DialogResult.OK)
+            {
+                printRow = 0;
+                printDocument.Print();
+            }
+        }
+
+        /// <summary>
+        /// Prints the log as the grid shows it: a header line, then one QSO a line with the
+        /// grid's visible columns, on as many pages as it takes.
+        /// </summary>
+        private void printDocument_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
+        {
+            using (System.Drawing.Font printFont = new System.Drawing.Font("Courier New", 8))
+            {
+                float lineHeight = printFont.GetHeight(e.Graphics);
+                float y = e.MarginBounds.Top;
+
+                e.Graphics.DrawString(printLine(null), printFont, System.Drawing.Brushes.Black, e.MarginBounds.Left, y);
+                y += lineHeight * 2;
+
+                while (printRow < logDataGrid.Rows.Count && y + lineHeight <= e.MarginBounds.Bottom)
+                {
+                    e.Graphics.DrawString(printLine(logDataGrid.Rows[printRow]), printFont, System.Drawing.Brushes.Black, e.MarginBounds.Left, y);
+                    y += lineHeight;
+                    printRow++;
+                }
+                e.HasMorePages = (printRow < logDataGrid.Rows.Count);
+            }
+        }
+
+        /// <summary>
+        /// The visible cells of one grid row, or the column headers when row is null.
+        /// </summary>
+        private string printLine(DataGridViewRow row)
+        {
+            string line = string.Empty;
+
+            foreach (DataGridViewColumn column in logDataGrid.Columns)
+            {
+                if (column.Visible)
+                {
+                    line += (row == null ? column.HeaderText : Convert.ToString(row.Cells[column.Index].Value)).PadRight(11);
+                }
+            }
+            return line.TrimEnd();
         }
 
         private void searchToolStripMenuItem_Click(object sender, EventArgs e)
