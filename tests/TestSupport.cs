@@ -180,7 +180,8 @@ namespace JT65LogView.Tests
                     }
                     else if (handler != null)
                     {
-                        handler(form);
+                        // Run outside this tick, so that the message boxes it opens are answered
+                        form.BeginInvoke(handler, form);
                     }
                 }
             };
