@@ -1330,17 +1330,22 @@ namespace JT65LogView
         /// </summary>
         private void printDocument_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
-            using (System.Drawing.Font printFont = new System.Drawing.Font("Courier New", 8))
+            // MarginBounds are in hundredths of an inch; drawing in points (1/72 inch) keeps them
+            // so whatever the printer's resolution.
+            e.Graphics.PageUnit = System.Drawing.GraphicsUnit.Point;
+
+            using (System.Drawing.Font printFont = new System.Drawing.Font("Courier New", 7))
             {
                 float lineHeight = printFont.GetHeight(e.Graphics);
-                float y = e.MarginBounds.Top;
+                float x = e.MarginBounds.Left * 0.72f;
+                float y = e.MarginBounds.Top * 0.72f;
 
-                e.Graphics.DrawString(printLine(null), printFont, System.Drawing.Brushes.Black, e.MarginBounds.Left, y);
+                e.Graphics.DrawString(printLine(null), printFont, System.Drawing.Brushes.Black, x, y);
                 y += lineHeight * 2;
 
-                while (printRow < logDataGrid.Rows.Count && y + lineHeight <= e.MarginBounds.Bottom)
+                while (printRow < logDataGrid.Rows.Count && y + lineHeight <= e.MarginBounds.Bottom * 0.72f)
                 {
-                    e.Graphics.DrawString(printLine(logDataGrid.Rows[printRow]), printFont, System.Drawing.Brushes.Black, e.MarginBounds.Left, y);
+                    e.Graphics.DrawString(printLine(logDataGrid.Rows[printRow]), printFont, System.Drawing.Brushes.Black, x, y);
                     y += lineHeight;
                     printRow++;
                 }
@@ -1359,7 +1364,7 @@ namespace JT65LogView
             {
                 if (column.Visible)
                 {
-                    line += (row == null ? column.HeaderText : Convert.ToString(row.Cells[column.Index].Value)).PadRight(11);
+                    line += (row == null ? column.HeaderText : Convert.ToString(row.Cells[column.Index].Value)).PadRight(9) + " ";
                 }
             }
             return line.TrimEnd();

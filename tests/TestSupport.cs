@@ -111,6 +111,19 @@ namespace JT65LogView.Tests
             Call(main, "tmrEditNotify_Tick", null, EventArgs.Empty);
         }
 
+        /// <summary>
+        /// Types the call into the JT65-HF stand-in's DX call box, beside "Call CQ".
+        /// </summary>
+        protected void TypeIntoJT65HF(string call)
+        {
+            File.WriteAllText(Jt65hfWindowFile, "JT65-HF Version 1.0.9.3 (c) 2010\nLog QSO\nCall CQ\n" + call + "\nTX\n");
+        }
+
+        protected static string[] WorkedRows(Form worked, string column)
+        {
+            return Column(Grid(worked, "workedDataGrid"), column).ToArray();
+        }
+
         protected static DataGridView Grid(Form form, string name)
         {
             return Get<DataGridView>(form, name);

@@ -8,19 +8,6 @@ namespace JT65LogView.Tests
 {
     public class WorkedBeforeTests : AppTest
     {
-        /// <summary>
-        /// Types the call into the JT65-HF stand-in's DX call box, beside "Call CQ".
-        /// </summary>
-        protected void TypeIntoJT65HF(string call)
-        {
-            File.WriteAllText(Jt65hfWindowFile, "JT65-HF Version 1.0.9.3 (c) 2010\nLog QSO\nCall CQ\n" + call + "\nTX\n");
-        }
-
-        protected static string[] WorkedRows(Form worked, string column)
-        {
-            return Column(Grid(worked, "workedDataGrid"), column).ToArray();
-        }
-
         [Fact]
         public void JT65HFNotRunningFlashesTheWarning()
         {
