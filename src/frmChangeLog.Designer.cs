@@ -28,6 +28,7 @@ namespace JT65LogView
             this.txtText.Name = "txtText";
             this.txtText.ReadOnly = true;
             this.txtText.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+            this.txtText.TabStop = false;
             this.txtText.Size = new System.Drawing.Size(460, 300);
             this.txtText.Text = "Version 2.0.3.1 Beta\r\n" +
                 "- File > Print prints the log as the grid shows it.\r\n" +

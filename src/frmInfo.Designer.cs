@@ -28,6 +28,7 @@ namespace JT65LogView
             this.txtText.Name = "txtText";
             this.txtText.ReadOnly = true;
             this.txtText.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+            this.txtText.TabStop = false;
             this.txtText.Size = new System.Drawing.Size(460, 300);
             this.txtText.Text = "JT65-HF Log View shows the ADIF log file that JT65-HF writes.\r\n\r\n" +
                 "File > Open Log: choose the log file. The grid lists every QSO, newest first, and is " +

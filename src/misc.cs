@@ -7,9 +7,9 @@ namespace JT65LogView
 {
     public class misc
     {
-        public string hrdDotExplainText1 = "HRD cannot import a log where the frequency is written with a comma "
-                                         + "(like 14,076). A copy of the log with every comma turned into a dot "
-                                         + "is made here, for importing into HRD.";
+        public string hrdDotExplainText1 = "HRD cannot import a log where the frequency is written\r\n"
+                                         + "with a comma (like 14,076). A copy of the log with every\r\n"
+                                         + "comma turned into a dot is made here, for importing into HRD.";
 
         public string hrdDotExplainText2 = "Makes a copy of the log where every comma is turned into a dot,\r\n"
                                          + "so HRD can import it (see Setup for the folder).";
