@@ -71,6 +71,30 @@ namespace JT65LogView.Tests
         }
 
         [Fact]
+        public void SaveAndDeleteMatchTimesWithSecondsDotFrequenciesAndAnEmptyTimeOn()
+        {
+            log = WriteLog("jt65hf_log.adi",
+                           "<CALL:5>K1ABC <BAND:3>20M <QSO_DATE:8>20130504 <TIME_ON:6>120000 <TIME_OFF:6>120130 <FREQ:6>14.076 <EOR>\r\n",
+                           "<CALL:6>DL2XYZ <BAND:3>40M <QSO_DATE:8>20130601 <TIME_ON:0> <TIME_OFF:4>0831 <FREQ:5>7.076 <EOR>\r\n");
+            frmMain main = StartWithLog(log);
+
+            EditRow(main, 1, form =>
+            {
+                Grid(form, "editDataGrid").Rows[0].Cells["QSOtime_ON"].Value = "12:05";
+                Grid(form, "editDataGrid").Rows[0].Cells["Freq"].Value = "14.080";
+                Call(form, "btnSaveAndClose_Click", null, EventArgs.Empty);
+            });
+            Assert.Contains("<TIME_ON:4>1205<TIME_OFF:6>120130<FREQ:6>14.080", File.ReadAllText(log));
+
+            // The second QSO as the grid hands it on, with its empty Time_on
+            using (new Dialogs(DialogResult.Yes))
+            {
+                Call(new frmEditQSO("DL2XYZ", "40M", "2013-06-01", "", "08:31", "7.076", "", "", "", "2"), "btnDelete_Click", null, EventArgs.Empty);
+            }
+            Assert.DoesNotContain("DL2XYZ", File.ReadAllText(log));
+        }
+
+        [Fact]
         public void SaveIsRefusedWhenTheLogChangedOutside()
         {
             frmMain main = Start();

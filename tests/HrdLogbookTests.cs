@@ -57,6 +57,11 @@ namespace JT65LogView.Tests
             Assert.Equal(Dsn, Get<ComboBox>(again, "comboBoxChooseHRD_DSN").Text);
             Assert.Equal("hrd", Get<TextBox>(again, "txtHRDlogUserName").Text);
             Assert.Equal("secret", Get<TextBox>(again, "txtHRDlogPassword").Text);
+
+            // A cleared selection keeps the chosen data source
+            Get<ComboBox>(again, "comboBoxChooseHRD_DSN").SelectedIndex = -1;
+            Call(again, "btnSaveAndClose_Click", null, EventArgs.Empty);
+            Assert.Equal(Dsn, ReadSetting("setup.xml", "HRD_DSN"));
         }
 
         [Fact]

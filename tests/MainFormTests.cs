@@ -66,7 +66,10 @@ namespace JT65LogView.Tests
             Assert.Equal(log, ReadSetting("settings.xml", "adifFileToMonitor"));
             Assert.Equal(File.ReadAllText(log), File.ReadAllText(Path.Combine(backupFolder, "jt65hf_log.adi.bak")));
 
+            // The change is read on the window's own thread, not while the window is busy
             File.AppendAllText(log, Qso("JA1NEW", "20140101", "0000"));
+            System.Threading.Thread.Sleep(2000);
+            Assert.DoesNotContain("JA1NEW", Get<string>(main, "logContentFormatted"));
             Pump(() => grid.Rows.Count == 4);
             Assert.Equal("JA1NEW", grid.Rows[0].Cells["Call"].Value);
             Assert.EndsWith("Total QSO's in log: 4", main.Text);
@@ -122,6 +125,20 @@ namespace JT65LogView.Tests
             Assert.Equal(string.Empty, File.ReadAllText(log));
             Assert.Equal(content, File.ReadAllText(Path.Combine(folder, "jt65hf_log.adi.bak")));
             Assert.Equal(content.Replace(",", "."), File.ReadAllText(Path.Combine(folder, "jt65hf_log_dot_version.adi")));
+        }
+
+        [Fact]
+        public void ClearLogfileKeepsTheLogWhenTheBackupFails()
+        {
+            string log = ThreeQsos();
+            string content = File.ReadAllText(log);
+            using (Dialogs dialogs = new Dialogs(DialogResult.Yes))
+            {
+                frmMain main = StartWithLog(log, "BackupLog", "True", "BackupFolder", Path.Combine(Work, "missing"));
+                Call(main, "btnJT65HFAdifClearLogFile_Click", null, EventArgs.Empty);
+                Assert.Contains("does not exist!", dialogs.All);
+            }
+            Assert.Equal(content, File.ReadAllText(log));
         }
 
         [Fact]
