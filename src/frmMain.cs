@@ -9,14 +9,14 @@ namespace JT65LogView
 {
     public partial class frmMain : Form
     {
-        public const string AssemblyFileVersion = "2.0.3.1";
-        public const string AssemblyDescription = "Beta";
+        public const string AssemblyFileVersion = JT65LogViewVersion.AssemblyInfo.AssemblyFileVersion;
+        public const string AssemblyDescription = JT65LogViewVersion.AssemblyInfo.AssemblyDescription;
 
         public static bool m_bDirty = false;
         public bool enableEditQSO = true;
 
         public static string clickedCall;
-        public static string versionInfo = "Version 2.0.3.1 Beta";
+        public static string versionInfo = "Version " + AssemblyFileVersion + " " + AssemblyDescription;
         public static string jt65hfLogDotVersionFileName = "jt65hf_log_dot_version.adi";
         private string programInfo = "JT65-HF Log View " + versionInfo;
         public static bool chkIfWorkedDone = false;
@@ -487,7 +487,6 @@ namespace JT65LogView
         /// </summary>
         private string chkExtraAdifFile(string adifFileName, string callToLookUp)
         {
-            adifRoutines adif = new adifRoutines();
             string adifLogContent = string.Empty;
             string callDataFromLog = string.Empty;
 
@@ -944,43 +943,43 @@ namespace JT65LogView
             HRDdotExplain.AutoPopDelay = 10000;
             HRDdotExplain.SetToolTip(butMakeDotFile, Misc.hrdDotExplainText2);
 
-            int xPos = 200;
+            int screenSetting = 200;
 
             // A missing or non-numeric setting leaves the default: 200 for X and Y, 450 for
             // height.
             try
             {
-                xPos = Convert.ToInt32(XMLfrmMain.getXMLelement("ScreenPosX"));
+                screenSetting = Convert.ToInt32(XMLfrmMain.getXMLelement("ScreenPosX"));
             }
             catch
             {
             }
 
-            this.Left = xPos;
+            this.Left = screenSetting;
 
-            xPos = 200;
+            screenSetting = 200;
 
             try
             {
-                xPos = Convert.ToInt32(XMLfrmMain.getXMLelement("ScreenPosY"));
+                screenSetting = Convert.ToInt32(XMLfrmMain.getXMLelement("ScreenPosY"));
             }
             catch
             {
             }
 
-            this.Top = xPos;
+            this.Top = screenSetting;
 
-            xPos = 450;
+            screenSetting = 450;
 
             try
             {
-                xPos = Convert.ToInt32(XMLfrmMain.getXMLelement("ScreenHeight"));
+                screenSetting = Convert.ToInt32(XMLfrmMain.getXMLelement("ScreenHeight"));
             }
             catch
             {
             }
 
-            this.Height = xPos;
+            this.Height = screenSetting;
         }
 
         private void frmMain_Resize(object sender, EventArgs e)
@@ -1279,7 +1278,7 @@ namespace JT65LogView
 
             DialogResult result = dlgOpenFile.ShowDialog();
 
-            if (result.ToString() == "OK")
+            if (result == DialogResult.OK)
             {
                 // The file watched so far is let go only when another is chosen.
                 watcher.EnableRaisingEvents = false;
