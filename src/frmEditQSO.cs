@@ -35,18 +35,18 @@ namespace JT65LogView {
         private void frmEditQSO_Load(object sender, EventArgs e) {
             // Each coordinate falls back to 200 on its own when its setting is missing or not a
             // number.
-            int x = 200;
+            int screenSetting = 200;
             try {
-                x = Convert.ToInt32(XML_EditQSO.getXMLelement("ScreenPosX"));
+                screenSetting = Convert.ToInt32(XML_EditQSO.getXMLelement("ScreenPosX"));
             }
             catch { }
-            this.Left = x;
-            x = 200;
+            this.Left = screenSetting;
+            screenSetting = 200;
             try {
-                x = Convert.ToInt32(XML_EditQSO.getXMLelement("ScreenPosY"));
+                screenSetting = Convert.ToInt32(XML_EditQSO.getXMLelement("ScreenPosY"));
             }
             catch { }
-            this.Top = x;
+            this.Top = screenSetting;
         }
 
         private void editDataGrid_CellEnter(object sender, DataGridViewCellEventArgs e) {
@@ -160,9 +160,7 @@ namespace JT65LogView {
             }
             try {
                 if (overWrite) {
-                    string src = fileToBackup;
-                    string dest = backupFile;
-                    File.Copy(src, dest, true);
+                    File.Copy(fileToBackup, backupFile, true);
                 }
                 else {
                     // Finds the first unused number, so earlier incremental backups are never
@@ -244,11 +242,11 @@ namespace JT65LogView {
             XML_SettingsGetFile.setConfigXMLfileName("settings.xml");
             string adifFileName = XML_SettingsGetFile.getXMLelement("adifFileToMonitor").Trim();
             string fileToWrite = String.Empty;
+            string searchItem = String.Empty;
             string replacementItem = String.Empty;
-            string SearchItem = String.Empty;
             string adifFileData = String.Empty;
             string newQSO = String.Empty;
-            int z = 0;
+            int cellIndex = 0;
             int QSO_Number = 0;
             bool overwriteFlag = false;
             if (XML_Setup.getXMLelement("overWriteBU").ToLower() == "true") {
@@ -273,8 +271,8 @@ namespace JT65LogView {
                     }
                 }
                 string[] adifData = Regex.Split(adifFileData, "<EOR>");
-                string strLen = String.Empty;
-                string strlen2 = String.Empty;
+                string storedLength = String.Empty;
+                string modifiedLength = String.Empty;
                 foreach (string oldQSOline in adifData) {
                     // AdifDataFromView[10] is the record's 1-based position among the <EOR>-split
                     // chunks; chunk 0 holds the header plus the first record, so QSO_Number equals
@@ -296,11 +294,12 @@ namespace JT65LogView {
                             if (action == true) {
                                 newQSO = adifData[QSO_Number - 1];
                                 foreach (string item in itemWordList) {      // Replace all items of QSO with new modifications!
-                                    // Cell z lines up with itemWordList[z]; column order and that
-                                    // list must stay in step. A null cell throws here, which is
-                                    // why save is disabled while key cells are empty.
-                                    string modifiedValue = editDataGrid.Rows[0].Cells[z].Value.ToString().Trim();
-                                    switch (z) {
+                                    // The cell at cellIndex lines up with itemWordList[cellIndex];
+                                    // column order and that list must stay in step. A null cell
+                                    // throws here, which is why save is disabled while key cells
+                                    // are empty.
+                                    string modifiedValue = editDataGrid.Rows[0].Cells[cellIndex].Value.ToString().Trim();
+                                    switch (cellIndex) {
                                         case 2:
                                             modifiedValue = modifiedValue.Replace("-", string.Empty);
                                             break;
@@ -316,22 +315,22 @@ namespace JT65LogView {
                                     // the view values do not. Example: old call "K1ABC" gives
                                     // "<CALL:5>K1ABC". A field left as it was keeps its stored text.
                                     string storedValue = adif.getAdifItem(item, newQSO);
-                                    if (modifiedValue == AdifDataFromView[z].Trim()) {
+                                    if (modifiedValue == AdifDataFromView[cellIndex].Trim()) {
                                         modifiedValue = storedValue;
                                     }
-                                    strLen = storedValue.Length.ToString();
-                                    strlen2 = modifiedValue.Length.ToString();
-                                    replacementItem = "<" + item + ":" + strLen + ">" + storedValue;
-                                    SearchItem = "<" + item + ":" + strlen2 + ">" + modifiedValue;
+                                    storedLength = storedValue.Length.ToString();
+                                    modifiedLength = modifiedValue.Length.ToString();
+                                    searchItem = "<" + item + ":" + storedLength + ">" + storedValue;
+                                    replacementItem = "<" + item + ":" + modifiedLength + ">" + modifiedValue;
                                     // An existing tag is swapped in place; a field absent from the
                                     // record is appended, so editing never drops a field.
                                     if (newQSO.IndexOf("<" + item + ":") != -1) {
-                                        newQSO = newQSO.Replace(replacementItem, SearchItem);
+                                        newQSO = newQSO.Replace(searchItem, replacementItem);
                                     }
                                     else {
-                                        newQSO += SearchItem;
+                                        newQSO += replacementItem;
                                     }
-                                    z++;
+                                    cellIndex++;
                                 }
                                 adifData[QSO_Number - 1] = newQSO;
                             }
