@@ -37,23 +37,23 @@ namespace JT65LogView
 
         private void frmSearch_Load(object sender, EventArgs e)
         {
-            int temp = 200;
+            int screenSetting = 200;
             // A missing or unreadable value leaves the default of 200 in place, so a first run
             // still opens at a usable spot.
-            try { temp = Convert.ToInt32(XML_Search.getXMLelement("ScreenPosX")); }
+            try { screenSetting = Convert.ToInt32(XML_Search.getXMLelement("ScreenPosX")); }
             catch { }
-            Left = temp;
+            Left = screenSetting;
 
-            temp = 200;
-            try { temp = Convert.ToInt32(XML_Search.getXMLelement("ScreenPosY")); }
+            screenSetting = 200;
+            try { screenSetting = Convert.ToInt32(XML_Search.getXMLelement("ScreenPosY")); }
             catch { }
-            Top = temp;
+            Top = screenSetting;
 
-            temp = 450;
+            screenSetting = 450;
             // Only the height is restored; the width stays as designed.
-            try { temp = Convert.ToInt32(XML_Search.getXMLelement("ScreenHeight")); }
+            try { screenSetting = Convert.ToInt32(XML_Search.getXMLelement("ScreenHeight")); }
             catch { }
-            Height = temp;
+            Height = screenSetting;
         }
 
         private void btnClose_Click(object sender, EventArgs e)
@@ -121,14 +121,14 @@ namespace JT65LogView
         private void txtSearchFor_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Is the user pressing return?
-            if ((e.KeyChar == 13) && txtSearchFor.Text.Trim() != string.Empty) searchLog(txtSearchFor.Text);
+            if ((e.KeyChar == (char)Keys.Return) && txtSearchFor.Text.Trim() != string.Empty) searchLog(txtSearchFor.Text);
             // Is the user pressing escape?
-            else if (e.KeyChar == 27) Close();
+            else if (e.KeyChar == (char)Keys.Escape) Close();
         }
 
         private void btnSearch_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 27) Close();
+            if (e.KeyChar == (char)Keys.Escape) Close();
         }
 
         private void frmFind_Resize(object sender, EventArgs e)
@@ -157,12 +157,10 @@ namespace JT65LogView
 
         private void searchLog(string txtToSearchFor)
         {
-            // This local adifRoutines hides the field of the same name for the rest of the method.
-            adifRoutines adif = new adifRoutines();
             string logText = String.Empty;
-            string stringToSearchFor = txtToSearchFor.Trim().ToString();
+            string stringToSearchFor = txtToSearchFor.Trim();
             bool foundIt = false;
-            int j = 0;
+            int hitCount = 0;
 
             // Find the current log file
             string myFile = XML_mainSettings.getXMLelement("adifFileToMonitor").Trim();
@@ -183,7 +181,7 @@ namespace JT65LogView
                     if ((currentRow.Trim() != string.Empty) &&
                         WildcardMatch(adif.getAdifItem("CALL", currentRow).Trim(), stringToSearchFor, false))
                     {
-                        j++;
+                        hitCount++;
                         searchDataGrid.Rows.Add(
                             adif.getAdifItem("CALL", currentRow).ToUpper(),
                             adif.getAdifItem("BAND", currentRow),
@@ -195,12 +193,12 @@ namespace JT65LogView
                             adif.getAdifItem("RST_RCVD", currentRow),
                             adif.getAdifItem("GRIDSQUARE", currentRow),
                             DT.strToDT(adif.getQSOdate(currentRow), adif.getQSOtime_ON(currentRow)),
-                            j.ToString());
+                            hitCount.ToString());
                         foundIt = true;
                     }
                 }
 
-                lblInfoSearchResults.Text = "Search results (" + j.ToString() + " hits):";
+                lblInfoSearchResults.Text = "Search results (" + hitCount.ToString() + " hits):";
                 if (foundIt == false) MessageBox.Show("Sorry, no match found");
             }
             catch
