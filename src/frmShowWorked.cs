@@ -59,56 +59,56 @@ namespace JT65LogView
                 }
                 catch (Exception es)
                 {
-                    System.Windows.Forms.MessageBox.Show("An error occured trying to write to the file: " + filename + "\n\nSystem message:\n" + es.Message, "Error!", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                    System.Windows.Forms.MessageBox.Show("An error occured trying to write to the file: " + filename + "\n\nSystem message:\n" + es.Message, "Error!", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 }
             }
         }
         private void frmShowWorked_Load(object sender, EventArgs e)
         {
-            string s = " time";
-            int o = 0;
+            string timesText = " time";
+            int workedCount = 0;
 
-            int iPosX = 200; // Default position for wokedForm on screen
+            int screenSetting = 200; // Default position for wokedForm on screen
             try
             {
                 // A missing or unreadable setting throws and falls back to the default; both
                 // position defaults are 200 and the height default is 450.
-                iPosX = Convert.ToInt32(XML_shWorked.getXMLelement("ScreenPosX"));
+                screenSetting = Convert.ToInt32(XML_shWorked.getXMLelement("ScreenPosX"));
             }
             catch
             {
 
             }
-            this.Left = iPosX;
+            this.Left = screenSetting;
 
-            iPosX = 200; // Default position for wokedForm on screen
+            screenSetting = 200; // Default position for wokedForm on screen
             try
             {
-                iPosX = Convert.ToInt32(XML_shWorked.getXMLelement("ScreenPosY"));
+                screenSetting = Convert.ToInt32(XML_shWorked.getXMLelement("ScreenPosY"));
             }
             catch
             {
 
             }
-            this.Top = iPosX;
+            this.Top = screenSetting;
 
-            iPosX = 450; // Default height for wokedForm on screen
+            screenSetting = 450; // Default height for wokedForm on screen
             try
             {
-                iPosX = Convert.ToInt32(XML_shWorked.getXMLelement("ScreenHeight"));
+                screenSetting = Convert.ToInt32(XML_shWorked.getXMLelement("ScreenHeight"));
             }
             catch
             {
 
             }
-            this.Height = iPosX;
+            this.Height = screenSetting;
 
             using (StringReader reader = new StringReader(workedLst))
             {
                 string line;
                 while ((line = reader.ReadLine()) != null)
                 {
-                    // Blank lines are skipped and do not count toward the worked total in o.
+                    // Blank lines are skipped and not counted in workedCount.
                     if (line != string.Empty)
                     {
                         // Each line of the worked list holds fields separated by char 164, in grid
@@ -116,7 +116,7 @@ namespace JT65LogView
                         // that drives the sort.
                         string[] tempStrArr = line.Split(Convert.ToChar(164));
                         
-                        o++;
+                        workedCount++;
 
                         // Exactly ten fields are read, so a line with fewer than ten separated
                         // fields throws here and stops the load.
@@ -129,15 +129,15 @@ namespace JT65LogView
             // listed first.
             workedDataGrid.Sort(QSOdateAndTime, ListSortDirection.Descending);
 
-            // o counts the rows added, so one contact reads "1 time" and two or more read "2
-            // times".
-            if (o > 1) s = " times";
+            // workedCount counts the rows added, so one contact reads "1 time" and two or more
+            // read "2 times".
+            if (workedCount > 1) timesText = " times";
 
             this.Text = "JT65-HF Log View Information";
             workedInfo.ForeColor = Color.Red;
             Font newFont = new Font("Arial", 12);
             workedInfo.Font = newFont;
-            workedInfo.Text = callWrk + " has already been worked " + o.ToString() + s;
+            workedInfo.Text = callWrk + " has already been worked " + workedCount.ToString() + timesText;
 
             // The window is only pushed to the front and kept topmost when the setup value is
             // "false"; any other value leaves it where Windows puts it.
@@ -176,8 +176,7 @@ namespace JT65LogView
 
         private void workedDataGrid_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // 27 is the Esc key code.
-            if (e.KeyChar == 27) this.Close();
+            if (e.KeyChar == (char)Keys.Escape) this.Close();
         }
 
 
